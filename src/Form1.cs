@@ -643,6 +643,20 @@ namespace WindowsApplication1
 			}
 		}
 
+		private void LoadSerialport()
+		{
+			ComboBox1.Items.Clear();
+			string[] portNames = SerialPort.GetPortNames();
+			foreach (string item in portNames)
+			{
+				ComboBox1.Items.Add(item);
+			}
+			if (ComboBox1.Items.Count > 0)
+			{
+				ComboBox1.SelectedIndex = 0;
+			}
+		}
+
 		private void Button10_Click(object sender, EventArgs e)
 		{
 			try
