@@ -686,6 +686,7 @@ namespace WindowsApplication1
 
 		private void Timer3_Tick(object sender, EventArgs e)
 		{
+			lock (UARTx_BUF)
 			checked
 			{
 				RX_TIMEOUT++;
@@ -699,6 +700,7 @@ namespace WindowsApplication1
 			{
 				return;
 			}
+			lock (UARTx_BUF)
 			checked
 			{
 				int num2 = SerialPort1.BytesToRead;
@@ -799,6 +801,7 @@ namespace WindowsApplication1
 		private void Timer2_Tick(object sender, EventArgs e)
 		{
 			Timer2.Stop();
+			lock (UARTx_BUF)
 			if (RX_TIMEOUT > 2)
 			{
 				if (UARTx_BUF_LEN > 0)
