@@ -638,7 +638,6 @@ namespace WindowsApplication1
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -677,7 +676,6 @@ namespace WindowsApplication1
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ToolStripStatusLabel2.Text = "Port Open Err";
 				Button10.Text = "OPEN";
 				ProjectData.ClearProjectError();
@@ -695,7 +693,6 @@ namespace WindowsApplication1
 
 		private void SerialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
 		{
-			int num = 0;
 			if (UARTx_BUSY == 1)
 			{
 				return;
@@ -706,12 +703,10 @@ namespace WindowsApplication1
 				int num2 = SerialPort1.BytesToRead;
 				if (num2 > 0)
 				{
-					int num3 = 1;
-					int num4 = num2;
-					num = num3;
+					int num = 1;
 					while (true)
 					{
-						if (num > num4)
+						if (num > num2)
 						{
 							return;
 						}
@@ -743,7 +738,6 @@ namespace WindowsApplication1
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -810,12 +804,10 @@ namespace WindowsApplication1
 					string text = "";
 					checked
 					{
-						int num = 0;
-						int num2 = UARTx_BUF_LEN;
-						int num3 = num;
+						int num3 = 0;
 						while (true)
 						{
-							if (num3 > num2)
+							if (num3 > UARTx_BUF_LEN)
 							{
 								ToolStripStatusLabel2.Text = Strings.Mid(text, 1, 14);
 								break;
@@ -828,7 +820,6 @@ namespace WindowsApplication1
 				RX_TIMEOUT = 0;
 				UARTx_BUF_LEN = 0;
 				UARTx_BUF[0] = 0;
-				UARTx_BUSY = 0;
 				UARTx_BUSY = 0;
 			}
 			Timer2.Start();
