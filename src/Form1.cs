@@ -134,15 +134,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button5_Click;
+				EventHandler handler = Button5_Click;
 				if (_Button5 != null)
 				{
-					_Button5.Click -= value2;
+					_Button5.Click -= handler;
 				}
 				_Button5 = value;
 				if (_Button5 != null)
 				{
-					_Button5.Click += value2;
+					_Button5.Click += handler;
 				}
 			}
 		}
@@ -156,15 +156,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button4_Click;
+				EventHandler handler = Button4_Click;
 				if (_Button4 != null)
 				{
-					_Button4.Click -= value2;
+					_Button4.Click -= handler;
 				}
 				_Button4 = value;
 				if (_Button4 != null)
 				{
-					_Button4.Click += value2;
+					_Button4.Click += handler;
 				}
 			}
 		}
@@ -178,15 +178,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = ButWrit_Click;
+				EventHandler handler = ButWrit_Click;
 				if (_ButWrit != null)
 				{
-					_ButWrit.Click -= value2;
+					_ButWrit.Click -= handler;
 				}
 				_ButWrit = value;
 				if (_ButWrit != null)
 				{
-					_ButWrit.Click += value2;
+					_ButWrit.Click += handler;
 				}
 			}
 		}
@@ -200,15 +200,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button2_Click;
+				EventHandler handler = Button2_Click;
 				if (_Button2 != null)
 				{
-					_Button2.Click -= value2;
+					_Button2.Click -= handler;
 				}
 				_Button2 = value;
 				if (_Button2 != null)
 				{
-					_Button2.Click += value2;
+					_Button2.Click += handler;
 				}
 			}
 		}
@@ -222,15 +222,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button1_Click;
+				EventHandler handler = Button1_Click;
 				if (_Button1 != null)
 				{
-					_Button1.Click -= value2;
+					_Button1.Click -= handler;
 				}
 				_Button1 = value;
 				if (_Button1 != null)
 				{
-					_Button1.Click += value2;
+					_Button1.Click += handler;
 				}
 			}
 		}
@@ -283,15 +283,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button9_Click;
+				EventHandler handler = Button9_Click;
 				if (_Button9 != null)
 				{
-					_Button9.Click -= value2;
+					_Button9.Click -= handler;
 				}
 				_Button9 = value;
 				if (_Button9 != null)
 				{
-					_Button9.Click += value2;
+					_Button9.Click += handler;
 				}
 			}
 		}
@@ -318,15 +318,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button6_Click;
+				EventHandler handler = Button6_Click;
 				if (_Button6 != null)
 				{
-					_Button6.Click -= value2;
+					_Button6.Click -= handler;
 				}
 				_Button6 = value;
 				if (_Button6 != null)
 				{
-					_Button6.Click += value2;
+					_Button6.Click += handler;
 				}
 			}
 		}
@@ -340,15 +340,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button8_Click;
+				EventHandler handler = Button8_Click;
 				if (_Button8 != null)
 				{
-					_Button8.Click -= value2;
+					_Button8.Click -= handler;
 				}
 				_Button8 = value;
 				if (_Button8 != null)
 				{
-					_Button8.Click += value2;
+					_Button8.Click += handler;
 				}
 			}
 		}
@@ -375,15 +375,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button3_Click;
+				EventHandler handler = Button3_Click;
 				if (_Button3 != null)
 				{
-					_Button3.Click -= value2;
+					_Button3.Click -= handler;
 				}
 				_Button3 = value;
 				if (_Button3 != null)
 				{
-					_Button3.Click += value2;
+					_Button3.Click += handler;
 				}
 			}
 		}
@@ -397,15 +397,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button7_Click;
+				EventHandler handler = Button7_Click;
 				if (_Button7 != null)
 				{
-					_Button7.Click -= value2;
+					_Button7.Click -= handler;
 				}
 				_Button7 = value;
 				if (_Button7 != null)
 				{
-					_Button7.Click += value2;
+					_Button7.Click += handler;
 				}
 			}
 		}
@@ -432,15 +432,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Button10_Click;
+				EventHandler handler = Button10_Click;
 				if (_Button10 != null)
 				{
-					_Button10.Click -= value2;
+					_Button10.Click -= handler;
 				}
 				_Button10 = value;
 				if (_Button10 != null)
 				{
-					_Button10.Click += value2;
+					_Button10.Click += handler;
 				}
 			}
 		}
@@ -467,15 +467,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = ButScan_Click;
+				EventHandler handler = ButScan_Click;
 				if (_ButScan != null)
 				{
-					_ButScan.Click -= value2;
+					_ButScan.Click -= handler;
 				}
 				_ButScan = value;
 				if (_ButScan != null)
 				{
-					_ButScan.Click += value2;
+					_ButScan.Click += handler;
 				}
 			}
 		}
@@ -528,15 +528,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				SerialDataReceivedEventHandler value2 = SerialPort1_DataReceived;
+				SerialDataReceivedEventHandler handler = SerialPort1_DataReceived;
 				if (_SerialPort1 != null)
 				{
-					_SerialPort1.DataReceived -= value2;
+					_SerialPort1.DataReceived -= handler;
 				}
 				_SerialPort1 = value;
 				if (_SerialPort1 != null)
 				{
-					_SerialPort1.DataReceived += value2;
+					_SerialPort1.DataReceived += handler;
 				}
 			}
 		}
@@ -550,15 +550,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Timer1_Tick;
+				EventHandler handler = Timer1_Tick;
 				if (_Timer1 != null)
 				{
-					_Timer1.Tick -= value2;
+					_Timer1.Tick -= handler;
 				}
 				_Timer1 = value;
 				if (_Timer1 != null)
 				{
-					_Timer1.Tick += value2;
+					_Timer1.Tick += handler;
 				}
 			}
 		}
@@ -572,15 +572,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Timer2_Tick;
+				EventHandler handler = Timer2_Tick;
 				if (_Timer2 != null)
 				{
-					_Timer2.Tick -= value2;
+					_Timer2.Tick -= handler;
 				}
 				_Timer2 = value;
 				if (_Timer2 != null)
 				{
-					_Timer2.Tick += value2;
+					_Timer2.Tick += handler;
 				}
 			}
 		}
@@ -594,15 +594,15 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = Timer3_Tick;
+				EventHandler handler = Timer3_Tick;
 				if (_Timer3 != null)
 				{
-					_Timer3.Tick -= value2;
+					_Timer3.Tick -= handler;
 				}
 				_Timer3 = value;
 				if (_Timer3 != null)
 				{
-					_Timer3.Tick += value2;
+					_Timer3.Tick += handler;
 				}
 			}
 		}
@@ -700,13 +700,13 @@ namespace WindowsApplication1
 			lock (UARTx_BUF)
 			checked
 			{
-				int num2 = SerialPort1.BytesToRead;
-				if (num2 > 0)
+				int bytesToRead = SerialPort1.BytesToRead;
+				if (bytesToRead > 0)
 				{
-					int num = 1;
+					int i = 1;
 					while (true)
 					{
-						if (num > num2)
+						if (i > bytesToRead)
 						{
 							return;
 						}
@@ -714,7 +714,7 @@ namespace WindowsApplication1
 						UARTx_BUF[UARTx_BUF_LEN + 1] = 0;
 						UARTx_BUF_LEN++;
 						RX_TIMEOUT = 0;
-						num++;
+						i++;
 					}
 				}
 			}
@@ -804,16 +804,16 @@ namespace WindowsApplication1
 					string text = "";
 					checked
 					{
-						int num3 = 0;
+						int i = 0;
 						while (true)
 						{
-							if (num3 > UARTx_BUF_LEN)
+							if (i > UARTx_BUF_LEN)
 							{
 								ToolStripStatusLabel2.Text = Strings.Mid(text, 1, 14);
 								break;
 							}
-							text += Conversions.ToString(Strings.Chr(UARTx_BUF[num3]));
-							num3++;
+							text += Conversions.ToString(Strings.Chr(UARTx_BUF[i]));
+							i++;
 						}
 					}
 				}
